@@ -5,7 +5,6 @@ using NorveVia.Kis.UI.Services;
 using NorveVia.Platform.NativeInterop.Eka.Ui.Services;
 using NorveVia.Platform.UI.Shell;
 using NorveVia.Platform.UI.Shell.Bootstrapping;
-using NorveVia.Platform.UI.Shell.Services;
 using NorveVia.UI.Core;
 using NorveVia.UI.Core.Eka;
 using NorveVia.UI.Core.Extensions;
@@ -13,9 +12,7 @@ using NorveVia.UI.Framework;
 using NorveVia.UI.Framework.Disposables;
 using NorveVia.UI.Framework.Eka.Log;
 using NorveVia.UI.Framework.Guards;
-using NorveVia.UI.Framework.IoC;
-using NorveVia.UI.Framework.IoC.Lifetime;
-using NorveVia.UI.Framework.Services;
+using Unity;
 
 namespace NorveVia.Kis.UI
 {
