@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Runtime.Loader;
-using NorveVia.Kis.UI.Services;
 using NorveVia.Platform.NativeInterop.Eka.Ui.Services;
 using NorveVia.Platform.UI.Shell;
 using NorveVia.Platform.UI.Shell.Bootstrapping;
