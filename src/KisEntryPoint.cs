@@ -35,7 +35,7 @@ namespace NorveVia.Kis.UI
         public static void Preload(ShellStartupParameters parameters)
         {
             // A null argument is rejected before the shared container is replaced.
-            Guard.ArgumentIsNotNull(parameters, "parameters");
+            Guard.ArgumentIsNotNull(parameters, nameof(parameters));
             // The container is set first because the by-name registration and the fallback path
             // below both read it.
             CoreEntryPoint.Container = parameters.UnityContainer;
@@ -65,7 +65,7 @@ namespace NorveVia.Kis.UI
         /// </summary>
         public static void PreloadForMigrating(MigrationShellStartupParameters parameters)
         {
-            Guard.ArgumentIsNotNull(parameters, "parameters");
+            Guard.ArgumentIsNotNull(parameters, nameof(parameters));
             CoreEntryPoint.Container = parameters.UnityContainer;
 
             var bootstrapper = CoreEntryPoint.RegisterByAssemblyName<IMigrationBootstrapper>(UiShell);
